@@ -45,10 +45,10 @@ namespace TimeLog
                 sw = new StreamWriter(filename, true);
 
                 //Add the current time in the timelog.log file, listbox and then close the file
-                sw.WriteLine(DateTime.Now.ToString());
-                // Each call reads the clock separately, so the list text can differ from the file
-                // line if the second changes in between. A failed write skips the list entry.
-                lstTimeLog.Items.Add(DateTime.Now.ToString());
+                string now = DateTime.Now.ToString();
+                sw.WriteLine(now);
+                // A failed write skips the list entry.
+                lstTimeLog.Items.Add(now);
             }
             catch
             {
