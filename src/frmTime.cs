@@ -44,10 +44,11 @@ namespace TimeLog
                 //opening the stream
                 sw = new StreamWriter(filename, true);
 
-                //Add the current time in the timelog.log file, listbox and then close the file
+                //Add the current time in the timelog.log file, close the file and then add it to the listbox
                 string now = DateTime.Now.ToString();
                 sw.WriteLine(now);
-                // A failed write skips the list entry.
+                // Closing flushes the line, so a failed write (a full disk) skips the list entry.
+                sw.Close();
                 lstTimeLog.Items.Add(now);
             }
             catch

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,6 +56,35 @@ namespace TimeLog.Tests
                     .Invoke(form, new object[] { form, EventArgs.Empty });
 
                 Assert.Empty(((ListBox)form.Controls["lstTimeLog"]).Items);
+            }
+        }
+
+        [Fact]
+        public void FullDiskSkipsTheListEntry()
+        {
+            // A filled 4 KiB tmpfs stands for a full disk; mounting it needs root, as CI has.
+            Directory.CreateDirectory("full");
+            using (var mount = Process.Start("mount", "-t tmpfs -o size=4k tmpfs full"))
+            {
+                mount.WaitForExit();
+                Assert.Equal(0, mount.ExitCode);
+            }
+            try
+            {
+                File.WriteAllBytes("full/fill", new byte[4096]);
+                Directory.SetCurrentDirectory("full");
+                using (var form = new frmTime())
+                {
+                    typeof(frmTime).GetMethod("tmLog_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, EventArgs.Empty });
+
+                    Assert.Empty(((ListBox)form.Controls["lstTimeLog"]).Items);
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(workDirectory);
+                Process.Start("umount", "-l full").WaitForExit();
             }
         }
     }
