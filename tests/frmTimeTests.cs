@@ -50,13 +50,7 @@ namespace TimeLog.Tests
         public void UnwritableLogFileSkipsTheListEntry()
         {
             Directory.CreateDirectory("timelog.log");
-            using (var form = new frmTime())
-            {
-                typeof(frmTime).GetMethod("tmLog_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { form, EventArgs.Empty });
-
-                Assert.Empty(((ListBox)form.Controls["lstTimeLog"]).Items);
-            }
+            TickAndExpectNoListEntry();
         }
 
         [Fact]
@@ -73,18 +67,24 @@ namespace TimeLog.Tests
             {
                 File.WriteAllBytes("full/fill", new byte[4096]);
                 Directory.SetCurrentDirectory("full");
-                using (var form = new frmTime())
-                {
-                    typeof(frmTime).GetMethod("tmLog_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, EventArgs.Empty });
-
-                    Assert.Empty(((ListBox)form.Controls["lstTimeLog"]).Items);
-                }
+                TickAndExpectNoListEntry();
             }
             finally
             {
                 Directory.SetCurrentDirectory(workDirectory);
                 Process.Start("umount", "-l full").WaitForExit();
+            }
+        }
+
+        // Runs the form's own tick once; a failed write must throw nothing and add no list entry.
+        static void TickAndExpectNoListEntry()
+        {
+            using (var form = new frmTime())
+            {
+                typeof(frmTime).GetMethod("tmLog_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+
+                Assert.Empty(((ListBox)form.Controls["lstTimeLog"]).Items);
             }
         }
     }
